@@ -431,6 +431,12 @@ public class heroattack : MonoBehaviour {
                 b_death10 = true;
             }
         }
+        // The tenth kill ends the level, once: b_lvlComplete stays set until the next Start.
+        if (EnemyCount == 10 && b_lvlComplete == false)
+        {
+            b_lvlComplete = true;
+            StartCoroutine("lvlcomplete");
+        }
 
 		// The forward ray reaches 1.5 units. TransformDirection keeps the vector's length, so the
 		// debug line drawn below is as long as the distance checked by the Raycast.
@@ -829,7 +835,7 @@ public class heroattack : MonoBehaviour {
         yield return new WaitForSeconds (.5f);
 
         // The default camera returns only while b_lvlComplete is false. That flag is reset to
-        // false in Start and is not set to true anywhere in this class.
+        // false in Start and set by Update when the tenth enemy is killed.
         if (b_lvlComplete == false)
         {
             if (excavatorselectionscript.bus == 1)
@@ -1215,8 +1221,7 @@ public class heroattack : MonoBehaviour {
 
     /// <summary>
     /// End-of-level step. It idles the player, switches to cam4 and hides the joystick and the
-    /// current vehicle's attack buttons. It is not started anywhere in this class, so any caller
-    /// has to use this exact name.
+    /// current vehicle's attack buttons. Update starts it by this exact name on the tenth kill.
     /// </summary>
     IEnumerator lvlcomplete()
     {

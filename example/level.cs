@@ -68,7 +68,7 @@ public class level {
         player.Joystick = Joystick;
         // The selection screen shows the picked robot's two buttons; with no robot picked, all six.
         buttons = new[] { "punchBtn", "kickbtn", "punchBtnrobo2", "kickbtnrobo2", "punchBtnrobo3", "kickbtnrobo3" }
-            .Select((name, i) => new GameObject(name)).ToArray();
+            .Select(name => new GameObject(name)).ToArray();
         for (int i = 0; i < 6; i++)
         {
             buttons[i].SetActive(bus < 1 || bus > 3 || i / 2 == bus - 1);

@@ -28,7 +28,7 @@ namespace UnityEngine
             if (obj is GameObject g)
             {
                 foreach (Component c in g.components) c.destroyed = true;
-                foreach (Transform child in g.transform.children.ToList()) Destroy(child.gameObject);
+                foreach (Transform child in g.transform.children) Destroy(child.gameObject);
             }
         }
     }

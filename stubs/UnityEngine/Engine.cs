@@ -36,8 +36,7 @@ namespace UnityEngine
         /// </summary>
         public static void Frame()
         {
-            List<MonoBehaviour> live = objects.Where(g => g && g.activeSelf)
-                .SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+            List<MonoBehaviour> live = Live<MonoBehaviour>().ToList();
             foreach (MonoBehaviour b in live.Where(b => b && b.enabled && !b.started))
             {
                 b.started = true;
@@ -54,6 +53,14 @@ namespace UnityEngine
                 if (r.owner) Step(r);
             }
             frames++;
+        }
+
+        /// <summary>
+        /// The components of type T on active objects that are not destroyed.
+        /// </summary>
+        internal static IEnumerable<T> Live<T>()
+        {
+            return objects.Where(g => g && g.activeSelf).SelectMany(g => g.components.OfType<T>());
         }
 
         internal static void Step(Routine r)

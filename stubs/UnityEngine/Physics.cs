@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: colliders and Physics.Raycast against boxes.
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -62,7 +61,7 @@ namespace UnityEngine
             hitInfo = new RaycastHit();
             float nearest = maxDistance;
             bool found = false;
-            foreach (BoxCollider box in Engine.objects.Where(g => g && g.activeSelf).SelectMany(g => g.components.OfType<BoxCollider>()))
+            foreach (BoxCollider box in Engine.Live<BoxCollider>())
             {
                 float d = box.enabled ? box.Enter(origin, direction) : -1f;
                 if (d < 0f || d > nearest) continue;

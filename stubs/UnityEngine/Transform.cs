@@ -46,7 +46,7 @@ namespace UnityEngine
 
         public Vector3 InverseTransformDirection(Vector3 direction)
         {
-            Vector3 v = parent == null ? direction : parent.InverseTransformDirection(direction);
+            Vector3 v = inParent(direction);
             return new Vector3(Vector3.Dot(v, localRight), Vector3.Dot(v, localUp), Vector3.Dot(v, localForward));
         }
 
@@ -60,9 +60,17 @@ namespace UnityEngine
             f = f.normalized;
             Vector3 r = Vector3.Cross(Vector3.up, f).normalized;
             Vector3 u = Vector3.Cross(f, r);
-            localForward = parent == null ? f : parent.InverseTransformDirection(f);
-            localRight = parent == null ? r : parent.InverseTransformDirection(r);
-            localUp = parent == null ? u : parent.InverseTransformDirection(u);
+            localForward = inParent(f);
+            localRight = inParent(r);
+            localUp = inParent(u);
+        }
+
+        /// <summary>
+        /// A world direction in the parent's axes.
+        /// </summary>
+        Vector3 inParent(Vector3 direction)
+        {
+            return parent == null ? direction : parent.InverseTransformDirection(direction);
         }
     }
 }

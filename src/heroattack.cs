@@ -431,10 +431,9 @@ public class heroattack : MonoBehaviour {
                 b_death10 = true;
             }
         }
-        // The tenth kill ends the level, once: b_lvlComplete stays set until the next Start.
+        // The tenth kill ends the level, once: lvlcomplete sets b_lvlComplete until the next Start.
         if (EnemyCount == 10 && b_lvlComplete == false)
         {
-            b_lvlComplete = true;
             StartCoroutine("lvlcomplete");
         }
 
@@ -835,7 +834,7 @@ public class heroattack : MonoBehaviour {
         yield return new WaitForSeconds (.5f);
 
         // The default camera returns only while b_lvlComplete is false. That flag is reset to
-        // false in Start and set by Update when the tenth enemy is killed.
+        // false in Start and set by lvlcomplete when the tenth enemy is killed.
         if (b_lvlComplete == false)
         {
             if (excavatorselectionscript.bus == 1)
@@ -1221,10 +1220,12 @@ public class heroattack : MonoBehaviour {
 
     /// <summary>
     /// End-of-level step. It idles the player, switches to cam4 and hides the joystick and the
-    /// current vehicle's attack buttons. Update starts it by this exact name on the tenth kill.
+    /// current vehicle's attack buttons, and sets b_lvlComplete so that an attack still running
+    /// no longer brings back the default view. Update starts it by this exact name on the tenth kill.
     /// </summary>
     IEnumerator lvlcomplete()
     {
+        b_lvlComplete = true;
         transform.GetComponent<Animation>().CrossFade("idle2");
         cam4.SetActive(true);
         Joystick.SetActive(false);

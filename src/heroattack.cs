@@ -440,10 +440,10 @@ public class heroattack : MonoBehaviour {
 		// The forward ray reaches 1.5 units. TransformDirection keeps the vector's length, so the
 		// debug line drawn below is as long as the distance checked by the Raycast.
 		Vector3 fwd = raycube.transform.TransformDirection(Vector3.forward*1.5f);
-		Debug.DrawRay(raycube.transform.position+new Vector3(frontoffSets.x,frontoffSets.y,frontoffSets.z), fwd, Color.red);
+		Debug.DrawRay(raycube.transform.position+frontoffSets, fwd, Color.red);
 		// Only the first collider hit counts. A non-enemy object in front of an enemy blocks it,
 		// and the slot is cleared.
-		if (Physics.Raycast (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), fwd, out hit, 1.5f)) {
+		if (Physics.Raycast (raycube.transform.position + frontoffSets, fwd, out hit, 1.5f)) {
 			// Only objects tagged "Enemy" become targets. The stored object is the collider's own
 			// GameObject, so it matches EnemyN only when the collider sits on that object and not
 			// on a child.
@@ -459,8 +459,8 @@ public class heroattack : MonoBehaviour {
 		// The side rays reach 1 unit, shorter than the 1.5-unit forward ray. Enemy_2 looks right
 		// and Enemy_3 looks left.
 		Vector3 fwd2 = raycube.transform.TransformDirection(Vector3.right*1f);
-		Debug.DrawRay(raycube.transform.position+new Vector3(riteoffSets.x,riteoffSets.y,riteoffSets.z), fwd2, Color.red);
-		if (Physics.Raycast (raycube.transform.position + new Vector3 (riteoffSets.x, riteoffSets.y, riteoffSets.z), fwd2, out ritehit, 1f)) {
+		Debug.DrawRay(raycube.transform.position+riteoffSets, fwd2, Color.red);
+		if (Physics.Raycast (raycube.transform.position + riteoffSets, fwd2, out ritehit, 1f)) {
 			if (ritehit.collider.tag == "Enemy") {
 				Enemy_2 = ritehit.collider.gameObject;
 			}else{
@@ -471,8 +471,8 @@ public class heroattack : MonoBehaviour {
 		}
 
 		Vector3 fwd3 = raycube.transform.TransformDirection(Vector3.left * 1f);
-		Debug.DrawRay(raycube.transform.position+new Vector3(leftoffSets.x,leftoffSets.y,leftoffSets.z), fwd3, Color.red);
-		if (Physics.Raycast (raycube.transform.position + new Vector3 (leftoffSets.x, leftoffSets.y, leftoffSets.z), fwd3, out lefthit, 1f)) {
+		Debug.DrawRay(raycube.transform.position+leftoffSets, fwd3, Color.red);
+		if (Physics.Raycast (raycube.transform.position + leftoffSets, fwd3, out lefthit, 1f)) {
 			if (lefthit.collider.tag == "Enemy") {
 				Enemy_3 = lefthit.collider.gameObject;
 			}else{

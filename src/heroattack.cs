@@ -458,9 +458,9 @@ public class heroattack : MonoBehaviour {
 
 		// The side rays reach 1 unit, shorter than the 1.5-unit forward ray. Enemy_2 looks right
 		// and Enemy_3 looks left.
-		Vector3 fwd2 = raycube.transform.TransformDirection(Vector3.right*1f);
-		Debug.DrawRay(raycube.transform.position+riteoffSets, fwd2, Color.red);
-		if (Physics.Raycast (raycube.transform.position + riteoffSets, fwd2, out ritehit, 1f)) {
+		Vector3 right = raycube.transform.TransformDirection(Vector3.right*1f);
+		Debug.DrawRay(raycube.transform.position+riteoffSets, right, Color.red);
+		if (Physics.Raycast (raycube.transform.position + riteoffSets, right, out ritehit, 1f)) {
 			if (ritehit.collider.tag == "Enemy") {
 				Enemy_2 = ritehit.collider.gameObject;
 			}else{
@@ -470,9 +470,9 @@ public class heroattack : MonoBehaviour {
 			Enemy_2 = empty;
 		}
 
-		Vector3 fwd3 = raycube.transform.TransformDirection(Vector3.left * 1f);
-		Debug.DrawRay(raycube.transform.position+leftoffSets, fwd3, Color.red);
-		if (Physics.Raycast (raycube.transform.position + leftoffSets, fwd3, out lefthit, 1f)) {
+		Vector3 left = raycube.transform.TransformDirection(Vector3.left * 1f);
+		Debug.DrawRay(raycube.transform.position+leftoffSets, left, Color.red);
+		if (Physics.Raycast (raycube.transform.position + leftoffSets, left, out lefthit, 1f)) {
 			if (lefthit.collider.tag == "Enemy") {
 				Enemy_3 = lefthit.collider.gameObject;
 			}else{

@@ -8,7 +8,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of heroattack, played through the example's level and commands.
+/// What heroattack does, played through the example's level and commands.
 /// </summary>
 public class heroattacktests {
 

@@ -69,7 +69,7 @@ public class level {
         // The selection screen shows the picked robot's two buttons; with no robot picked, all six.
         buttons = new[] { "punchBtn", "kickbtn", "punchBtnrobo2", "kickbtnrobo2", "punchBtnrobo3", "kickbtnrobo3" }
             .Select(name => new GameObject(name)).ToArray();
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < buttons.Length; i++)
         {
             buttons[i].SetActive(bus < 1 || bus > 3 || i / 2 == bus - 1);
             wire(player, buttons[i].name, buttons[i]);
